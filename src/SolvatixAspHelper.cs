@@ -7,9 +7,9 @@ namespace Solvatix.Client.Mvc
     {
         public static bool LogException(Exception ex)
         {
-            // Wrapping in HttpException yields the status an ASP.NET response would get, so only
+            // Wrapping in HttpException, unless it is one, yields the status an ASP.NET response would get, so only
             // exceptions mapping to 500 are reported; null is never reported.
-            return ex != null && new HttpException(null, ex).GetHttpCode() == 500;
+            return ex != null && (ex as HttpException ?? new HttpException(null, ex)).GetHttpCode() == 500;
         }
     }
 }
