@@ -33,8 +33,8 @@ namespace Solvatix.Client.Mvc
             context.EndRequest += (sender, args) =>
             {
                 // The scope may be absent if BeginRequest did not run.
-                var info = HttpContext.Current.Items["__SolvatixScope"] as SolvatixScope;
-                if (info != null) info.Dispose();
+                var scope = HttpContext.Current.Items["__SolvatixScope"] as SolvatixScope;
+                if (scope != null) scope.Dispose();
             };
 
             // Init runs once per HttpApplication instance, but the filter provider list is global;
