@@ -25,7 +25,7 @@ namespace Solvatix.Client.Mvc
 
             context.BeginRequest += (sender, args) =>
             {
-                // Create and initialize the custom object
+                // Opens the request's scope.
                 HttpContext.Current.Items["__SolvatixScope"] =
                     new SolvatixScope(() => new Dictionary<string, string>());
             };
